@@ -1,0 +1,28 @@
+using UnityEngine;
+
+public class CameraColor : MonoBehaviour {
+
+	Color32[] cams = new Color32[4]; 
+
+	void Awake () {
+	
+		cams[0] = new Color32 (251, 216, 177, 255);
+		cams[1] = new Color32 (177, 251, 248, 255);
+		cams[2] = new Color32 (210, 251, 177, 255);
+		cams[3] = new Color32 (226, 251, 177, 255);
+	
+	}	
+
+	// Use this for initialization
+	void Start () {
+
+		// Integer Random.Range excludes 4, so every pastel from Awake can be picked.
+		Camera.main.backgroundColor = cams[Random.Range(0,4)];
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}

@@ -1,0 +1,38 @@
+using UnityEngine;
+
+
+public class Repeation : MonoBehaviour
+{
+
+		// Prefab of the object
+		public GameObject prefab;
+	
+		// X grid size
+		public int gridX = 50;
+	
+		// Y grid size
+		public float gridY = 5f;
+	
+		// Space between objects
+		public float spacing = 2f;
+	
+		// Use this for initialization
+		void Start ()
+		{
+				// For-loop for x size
+				for (int x = 0; x < gridX; x++) {
+						// Place it
+						Vector3 pos = transform.gameObject.transform.position;
+						// With gridY 5, a position of (1, 2, 0) becomes (5, 10, 0) for every copy;
+						// z is kept.
+						pos.x *= gridY;
+						pos.y *= gridY;
+						Instantiate (prefab, pos, Quaternion.identity);
+				}
+		}
+		// Update is called once per frame
+	void Update ()
+	{
+	
+	}
+}
