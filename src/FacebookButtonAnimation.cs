@@ -1,0 +1,3 @@
+public class FacebookButtonAnimation : ReplayAnimation<FacebookButtonAnimation>
+{
+}

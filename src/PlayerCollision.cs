@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class PlayerCollision : MonoBehaviour
+{
+	public static int val;
+}
