@@ -116,6 +116,7 @@ static class Program
 		Say ("looper: next-level canvas shown " + canvas.activeSelf + ", time scale " + Time.timeScale);
 		enemyLooper.Gotonextlevel ();
 		Say ("next level: level loaded " + Level () + ", score " + Score.score + ", speed " + PLayerVelocity.speed);
+		// The next level's player and its home button.
 		Player ();
 		return Add<ButtonScript> ("Home");
 	}
