@@ -24,6 +24,8 @@ public class Banner_AdsFront : MonoBehaviour
 	{
 	
 		string adUnitId = "ca-app-pub-XXXXXXXXXXXXXXXX/XXXXXXXXXX";
+		if (bannerView != null)
+			bannerView.Destroy ();
 		// Create a smart banner at the top of the screen.
 		bannerView = new BannerView (adUnitId, AdSize.SmartBanner, AdPosition.Top);
 

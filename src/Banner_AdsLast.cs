@@ -6,7 +6,7 @@ using GoogleMobileAds.Api;
 public class Banner_AdsLast : MonoBehaviour {
 
 	/// <summary>
-	/// Shared by all instances; the last Awake replaces it.
+	/// Shared by all instances; the last Awake destroys and replaces it.
 	/// </summary>
 	static BannerView bannerView;
 	 /// <summary>
@@ -28,6 +28,8 @@ public class Banner_AdsLast : MonoBehaviour {
 	{
 		
 		string adUnitId = "ca-app-pub-XXXXXXXXXXXXXXXX/XXXXXXXXXX";
+		if (bannerView != null)
+			bannerView.Destroy ();
 		// Create a smart banner at the bottom of the screen.
 		bannerView = new BannerView (adUnitId, AdSize.SmartBanner, AdPosition.Bottom);
 

@@ -23,10 +23,11 @@ public class Repeation : MonoBehaviour
 				for (int x = 0; x < gridX; x++) {
 						// Place it
 						Vector3 pos = transform.gameObject.transform.position;
-						// With gridY 5, a position of (1, 2, 0) becomes (5, 10, 0) for every copy;
-						// z is kept.
+						// With gridY 5 and spacing 2, a position of (1, 2, 0) gives copies at
+						// (5, 10, 0), (7, 10, 0), ...; z is kept.
 						pos.x *= gridY;
 						pos.y *= gridY;
+						pos.x += x * spacing;
 						Instantiate (prefab, pos, Quaternion.identity);
 				}
 		}

@@ -7,9 +7,9 @@ public class RotateAround_S2 : MonoBehaviour {
 	private float angle;	// current angle [rad]
 	
 	/// <summary>
-	/// Static; all instances share the position from the last Start.
+	/// Each instance circles its own position from Start.
 	/// </summary>
-	public static Vector3 pos; // copy of base position
+	public Vector3 pos; // copy of base position
 	
 	void Start() {
 		pos = transform.gameObject.transform.position;

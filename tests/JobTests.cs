@@ -339,12 +339,13 @@ public class JobTests
 		At (1.5f * c, 53.91f + 1.5f * s, doubles[0]);
 		At (-1.5f * c, 53.91f - 1.5f * s, doubles[1]);
 		RotateAround_S2 around = Start (Add<RotateAround_S2> ("Around", "Untagged", 0, 30));
+		Start (Add<RotateAround_S2> ("Around2", "Untagged", 0, 40));
 		Update (around);
 		At (2.3f * c, 30 + 2.3f * s, around);
 	}
 
 	[Fact]
-	public void RowRepeatsThePrefabAtTheScaledPosition ()
+	public void RowRepeatsThePrefabSpacedFromTheScaledPosition ()
 	{
 		Repeation row = Add<Repeation> ("Rows", "Untagged", 1, 2);
 		row.prefab = Make ("Row");
@@ -352,7 +353,8 @@ public class JobTests
 		Start (row);
 		GameObject[] copies = GameObject.scene.Where (o => o.name == "Row(Clone)").ToArray ();
 		Assert.Equal (3, copies.Length);
-		Assert.All (copies, o => At (5, 10, o.transform));
+		for (int x = 0; x < 3; x++)
+			At (5 + 2 * x, 10, copies[x].transform);
 	}
 
 	[Fact]
@@ -424,14 +426,19 @@ public class JobTests
 		Assert.True (front.loaded);
 		Assert.Equal (AdPosition.Top, front.position);
 		Banner_AdsFront.showbannerads ();
+		Assert.True (front.shown && !front.destroyed);
+		Add<Banner_AdsFront> ("Banner");
+		Assert.True (front.destroyed);
 		Banner_AdsFront.Destorybannerads ();
-		Assert.True (front.shown && front.destroyed);
+		Assert.True (BannerView.last.destroyed);
 		Start (Add<Banner_AdsLast> ("LastCanvas"));
 		BannerView last = BannerView.last;
 		Assert.Equal (AdPosition.Bottom, last.position);
 		Assert.True (last.loaded && last.shown);
-		Banner_AdsLast.Destorybannerads ();
+		Start (Add<Banner_AdsLast> ("LastCanvas"));
 		Assert.True (last.destroyed);
+		Banner_AdsLast.Destorybannerads ();
+		Assert.True (BannerView.last.destroyed);
 		InterstitialAd.last = null;
 		Intersitital_Ads.count_ads = 0;
 		Intersitital_Ads ads = Add<Intersitital_Ads> ("LastCanvas");
