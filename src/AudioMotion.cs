@@ -12,7 +12,7 @@ public class AudioMotion : MonoBehaviour {
 		void Update ()
 		{
 				// Copies the camera tagged MainCamera every frame, so none may be missing.
-				transform.gameObject.transform.position = Camera.main.transform.position;
+				transform.position = Camera.main.transform.position;
 	
 		}
 }

@@ -13,8 +13,8 @@ public class CommonDouble2 : MonoBehaviour {
 	public static Vector3 pos; // copy ro base position
 	
 	void Start() {
-		pos = transform.gameObject.transform.position;
-		if (transform.gameObject.transform.position.x > 0) {
+		pos = transform.position;
+		if (transform.position.x > 0) {
 			i = -1;
 		} else {
 			i = 1;

@@ -13,9 +13,9 @@ public class CommonDoubleRotation : MonoBehaviour {
 	public static Vector3 pos; // copy of base position
 	
 	void Start() {
-		pos = transform.gameObject.transform.position;
+		pos = transform.position;
 		// Objects on the right side turn the other way
-		if (transform.gameObject.transform.position.x > 0) {
+		if (transform.position.x > 0) {
 			i = -1;
 		} else {
 			i = 1;

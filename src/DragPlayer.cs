@@ -41,7 +41,7 @@ public class DragPlayer : MonoBehaviour {
 			 if(LastCanvas == null)
 				{
 				Time.timeScale =1;
-				Vector2 mousePos = (Vector2)Camera.main.ScreenToWorldPoint(new Vector2(Input.GetTouch(0).position.x,Input.GetTouch(0).position.y));
+				Vector2 mousePos = Camera.main.ScreenToWorldPoint(new Vector2(Input.GetTouch(0).position.x,Input.GetTouch(0).position.y));
 				dir.x = mousePos.x - transform.position.x;
 				dir.y = mousePos.y - transform.position.y;
 				// Speed grows with finger distance: 0.5 units away gives speed 5.

@@ -44,9 +44,7 @@ public class EnemyLooper : MonoBehaviour
 				Score.score = myscore;
 				go_cancas.SetActive (false);
 				
-				Vector2 newspeed = PLayerVelocity.speed;
-				newspeed.y += 0.5f;
-				PLayerVelocity.speed = newspeed;
+				PLayerVelocity.speed.y += 0.5f;
 		}
 		
 }

@@ -22,7 +22,7 @@ public class Repeation : MonoBehaviour
 				// For-loop for x size
 				for (int x = 0; x < gridX; x++) {
 						// Place it
-						Vector3 pos = transform.gameObject.transform.position;
+						Vector3 pos = transform.position;
 						// With gridY 5 and spacing 2, a position of (1, 2, 0) gives copies at
 						// (5, 10, 0), (7, 10, 0), ...; z is kept.
 						pos.x *= gridY;

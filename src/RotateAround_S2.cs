@@ -12,7 +12,7 @@ public class RotateAround_S2 : MonoBehaviour {
 	public Vector3 pos; // copy of base position
 	
 	void Start() {
-		pos = transform.gameObject.transform.position;
+		pos = transform.position;
 	}
 	void Update () {
 		angle += speed * Time.deltaTime;

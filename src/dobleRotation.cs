@@ -12,7 +12,7 @@ public class dobleRotation : MonoBehaviour {
 	void Start() {
 		// Fixed centre; placement only decides the side.
 		pos = new Vector3(0f,53.91f,0);
-		if (transform.gameObject.transform.position.x > 0) {
+		if (transform.position.x > 0) {
 			i = -1;
 		} else {
 			i = 1;
