@@ -16,8 +16,8 @@ public class CameraColor : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 
-		// Integer Random.Range excludes 4, so every pastel from Awake can be picked.
-		Camera.main.backgroundColor = cams[Random.Range(0,4)];
+		// Integer Random.Range excludes the length, so every pastel from Awake can be picked.
+		Camera.main.backgroundColor = cams[Random.Range(0,cams.Length)];
 		
 	}
 	

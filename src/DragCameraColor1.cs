@@ -14,8 +14,8 @@ public class DragCameraColor1 : MonoBehaviour {
 	}
 	void Start ()
 	{
-		// Integer Random.Range excludes 4, so indexes 0 to 3 are used.
-		Camera.main.backgroundColor=c[Random.Range(0,4)];	
+		// Integer Random.Range excludes the length, so indexes 0 to 3 are used.
+		Camera.main.backgroundColor=c[Random.Range(0,c.Length)];	
 	}
 	void Update ()
 	{
