@@ -2,11 +2,11 @@ using UnityEngine;
 
 public class DisableTrail : MonoBehaviour {
 
-	TrailRenderer t;
+	TrailRenderer trail;
 	// Use this for initialization
 	void Start ()
 	{
-		t = GetComponent<TrailRenderer> ();
+		trail = GetComponent<TrailRenderer> ();
 
 	}
 	
@@ -14,8 +14,8 @@ public class DisableTrail : MonoBehaviour {
 	void Update ()
 	{
 		// Once playergravity is 1 the trail is turned off; nothing here turns it back on.
-		if (t != null && PLayerVelocity.playergravity == 1) {
-			t.enabled = false;			
+		if (trail != null && PLayerVelocity.playergravity == 1) {
+			trail.enabled = false;			
 		}
 	}
 }
