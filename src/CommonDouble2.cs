@@ -3,14 +3,14 @@ using UnityEngine;
 public class CommonDouble2 : MonoBehaviour {	
 	public float speed = Mathf.PI/2; // rotation speed [rad per second]
 	
-	private float radius=2f; // pre-computer radius
+	private float radius=2f; // circle radius
 	private int i;
 	private float angle;	// current angle [rad]
 	
 	/// <summary>
 	/// Static, so all instances share the centre from the last Start.
 	/// </summary>
-	public static Vector3 pos; // copy ro base position
+	public static Vector3 pos; // copy of base position
 	
 	void Start() {
 		pos = transform.position;

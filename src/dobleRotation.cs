@@ -3,11 +3,11 @@ using UnityEngine;
 public class dobleRotation : MonoBehaviour {	
 	public float speed = Mathf.PI/2; // rotation speed [rad per second]
 	
-	private float radius=1.5f; // pre-computer radius
+	private float radius=1.5f; // circle radius
 	private int i;
 	private float angle;	// current angle [rad]
 	
-	public static Vector3 pos; // copy ro base position
+	public static Vector3 pos; // copy of base position
 	
 	void Start() {
 		// Fixed centre; placement only decides the side.
